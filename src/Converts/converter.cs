@@ -13,7 +13,7 @@ namespace Converts
     /// Turns an image path into a BitmapImage. A path to a missing file or an empty path shows the
     /// default contact picture instead.
     /// </summary>
-    class converter:IValueConverter
+    public class converter:IValueConverter
     {
         #region IValueConverter Members
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -52,10 +52,10 @@ namespace Quavero
         static extern Boolean DwmIsCompositionEnabled();
 
         [DllImport("UxTheme.dll", PreserveSig = false)]
-        static extern Boolean SetWindowThemeAttribute(
+        static extern void SetWindowThemeAttribute(
             IntPtr hwnd,
             WINDOWTHEMEATTRIBUTETYPE eAttribute,
-            WTA_OPTIONS pvAttribute,
+            ref WTA_OPTIONS pvAttribute,
             UInt32 cbAttribute);
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace Quavero
                 }
             }
 
-            SetWindowThemeAttribute(hwnd, WINDOWTHEMEATTRIBUTETYPE.WTA_NONCLIENT, options, 4);
+            SetWindowThemeAttribute(hwnd, WINDOWTHEMEATTRIBUTETYPE.WTA_NONCLIENT, ref options, (uint)Marshal.SizeOf(typeof(WTA_OPTIONS)));
         }
 
         /// <summary>
@@ -134,6 +134,11 @@ namespace Quavero
         {
             public uint dwFlags;
             public uint dwMask;
+        }
+
+        enum WINDOWTHEMEATTRIBUTETYPE : uint
+        {
+            WTA_NONCLIENT = 1
         }
     }
 }

@@ -78,18 +78,22 @@ namespace Contacts_v2
                 // namespace to deserialize them.
                 XmlSerializer YM = new XmlSerializer(typeof(ContactsGroups), "Contacts");
                 // Passing false overwrites an existing file instead of appending to it.
-                StreamWriter sw = new StreamWriter(FilePath, false);
-                YM.Serialize(sw, ExpList);
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(FilePath, false))
+                {
+                    YM.Serialize(sw, ExpList);
+                    sw.Close();
+                }
                 DialogResult = true;
             
             }
             else
             {
                 XmlSerializer YM = new XmlSerializer(typeof(ContactsGroups), "Contacts");
-                StreamWriter sw = new StreamWriter(FilePath, false);
-                YM.Serialize(sw, ExpOrg);
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(FilePath, false))
+                {
+                    YM.Serialize(sw, ExpOrg);
+                    sw.Close();
+                }
 
                 DialogResult = true;
             

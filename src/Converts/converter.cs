@@ -40,6 +40,8 @@ namespace Converts
                     Bitmap bmp1 = Contacts_v2.Properties.Resources.Contact_Img1;
                     MemoryStream strmBmpPNG = new MemoryStream(); ;
                     bmp1.Save(strmBmpPNG, ImageFormat.Png);
+                    bmp1.Dispose();
+                    strmBmpPNG.Position = 0;
                     bmp = new BitmapImage();
                     bmp.BeginInit();
                     // OnLoad makes EndInit read the whole stream at once, so closing the stream
@@ -63,6 +65,8 @@ namespace Converts
                     Bitmap bmp1 = Contacts_v2.Properties.Resources.Contact_Img1;
                     MemoryStream strmBmpPNG = new MemoryStream(); ;
                     bmp1.Save(strmBmpPNG, ImageFormat.Png);
+                    bmp1.Dispose();
+                    strmBmpPNG.Position = 0;
                     bmp = new BitmapImage();
                     bmp.BeginInit();
                     bmp.CacheOption = BitmapCacheOption.OnLoad;

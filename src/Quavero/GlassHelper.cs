@@ -92,9 +92,8 @@ namespace Quavero
 
             IntPtr hwnd = new WindowInteropHelper(window).Handle;
 
-            // Mask 3 covers NODRAWCAPTION (1) and NODRAWICON (2). With glass off the flags stay 0,
-            // so the caption and icon are still drawn.
-            WTA_OPTIONS options = new WTA_OPTIONS { dwMask = 3 };
+            // With glass off the flags stay 0, so the caption and icon are still drawn.
+            WTA_OPTIONS options = new WTA_OPTIONS { dwMask = WTNCA_NODRAWCAPTION | WTNCA_NODRAWICON };
 
             if (isGlassEnabled)
             {

@@ -48,10 +48,10 @@ namespace Contacts_v2
             // doubles as the "no file chosen" check.
             if (dest_text.Text == "Destination")
             {
-                MessageDialog NM = new MessageDialog();
-                NM.Message = "Please choose a destination folder";
-                NM.BothVisible = false;
-                NM.ShowDialog();
+                MessageDialog md = new MessageDialog();
+                md.Message = "Please choose a destination folder";
+                md.BothVisible = false;
+                md.ShowDialog();
                 return;
             }
 
@@ -76,11 +76,11 @@ namespace Contacts_v2
                 }
                 // Files are written with the XML namespace "Contacts"; a reader must use the same
                 // namespace to deserialize them.
-                XmlSerializer YM = new XmlSerializer(typeof(ContactsGroups), "Contacts");
+                XmlSerializer serializer = new XmlSerializer(typeof(ContactsGroups), "Contacts");
                 // Passing false overwrites an existing file instead of appending to it.
                 using (StreamWriter sw = new StreamWriter(FilePath, false))
                 {
-                    YM.Serialize(sw, ExpList);
+                    serializer.Serialize(sw, ExpList);
                     sw.Close();
                 }
                 DialogResult = true;
@@ -88,10 +88,10 @@ namespace Contacts_v2
             }
             else
             {
-                XmlSerializer YM = new XmlSerializer(typeof(ContactsGroups), "Contacts");
+                XmlSerializer serializer = new XmlSerializer(typeof(ContactsGroups), "Contacts");
                 using (StreamWriter sw = new StreamWriter(FilePath, false))
                 {
-                    YM.Serialize(sw, ExpOrg);
+                    serializer.Serialize(sw, ExpOrg);
                     sw.Close();
                 }
 
@@ -104,16 +104,16 @@ namespace Contacts_v2
 
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {
-            SaveFileDialog SDF = new SaveFileDialog();
+            SaveFileDialog sfd = new SaveFileDialog();
             // DefaultExt adds ".cp" to this suggested name.
-            SDF.FileName = Environment.UserName+"-Contacts";
-            SDF.DefaultExt = ".cp";
-            SDF.Filter = "Contact File|*.cp";
-            bool? send = SDF.ShowDialog();
-            if (send == true)
+            sfd.FileName = Environment.UserName+"-Contacts";
+            sfd.DefaultExt = ".cp";
+            sfd.Filter = "Contact File|*.cp";
+            bool? result = sfd.ShowDialog();
+            if (result == true)
             {
-                dest_text.Text = SDF.FileName;
-                FilePath = SDF.FileName;
+                dest_text.Text = sfd.FileName;
+                FilePath = sfd.FileName;
             }
         }
        

@@ -103,7 +103,7 @@ namespace Contacts_v2
             // Checked handlers.
             Contacts_v2.Properties.Settings.Default.Save();
            
-            DialogResult = true;;
+            DialogResult = true;
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace Converts
                 else
                 {
                     Bitmap bmp1 = Contacts_v2.Properties.Resources.Contact_Img1;
-                    MemoryStream strmBmpPNG = new MemoryStream(); ;
+                    MemoryStream strmBmpPNG = new MemoryStream();
                     bmp1.Save(strmBmpPNG, ImageFormat.Png);
                     bmp1.Dispose();
                     strmBmpPNG.Position = 0;
@@ -63,7 +63,7 @@ namespace Converts
                 {             
 
                     Bitmap bmp1 = Contacts_v2.Properties.Resources.Contact_Img1;
-                    MemoryStream strmBmpPNG = new MemoryStream(); ;
+                    MemoryStream strmBmpPNG = new MemoryStream();
                     bmp1.Save(strmBmpPNG, ImageFormat.Png);
                     bmp1.Dispose();
                     strmBmpPNG.Position = 0;
